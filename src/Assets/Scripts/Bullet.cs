@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public partial class Bullet : MonoBehaviour
+{
+    private void Update()
+    {
+        bulletMech();
+    }
+
+
+    private void bulletMech()
+    {
+        this.transform.Translate(Vector2.up * Time.deltaTime * bulletSpeed);
+    }
+
+
+}
