@@ -2,6 +2,7 @@ using UnityEngine;
 
 public partial class Bullet : MonoBehaviour
 {
+    public float bulletSpeed;
     private void Update()
     {
         bulletMech();

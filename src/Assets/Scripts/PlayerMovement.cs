@@ -2,6 +2,10 @@ using UnityEngine;
 
 public partial class PlayerMovement : MonoBehaviour
 {
+    public float moveSpeed, fJumpVelocity, fJumpPressedRememberTime, fGroundedRememberTime, fCutJumpHeight;
+    public int lmWalls;
+    private Rigidbody2D rigid;
+    private float xMove, fGroundedRemember, fJumpPressedRemember;
     public PlayerMovement()
     {
       fJumpVelocity = 5f;
