@@ -41,10 +41,10 @@ public partial class PlayerMovement : MonoBehaviour
       Vector2 pos = (Vector2)this.transform.position + new Vector2(0,-0.01f);
       Vector2 scale = (Vector2)this.transform.localScale + new Vector2(-0.02f,0);
       
-      bool bPlayerGround1 = Physics2D.OverlapBox(pos , scale , 0.0f , lmWalls);
+      bool bPlayerGrounded = Physics2D.OverlapBox(pos , scale , 0.0f , lmWalls);
 
       fGroundedRemember -= Time.deltaTime;
-      if(bPlayerGround1)
+      if(bPlayerGrounded)
       {
         fGroundedRemember = fGroundedRememberTime;
       }
